@@ -956,6 +956,7 @@ namespace FileStarter
             this.textBox3.Size = new System.Drawing.Size(236, 21);
             this.textBox3.TabIndex = 25;
             this.textBox3.Text = "";
+            this.textBox3.TextChanged += new System.EventHandler(this.textBox3_TextChanged);
             // 
             // textBox2
             // 
@@ -967,6 +968,7 @@ namespace FileStarter
             this.textBox2.Size = new System.Drawing.Size(236, 21);
             this.textBox2.TabIndex = 26;
             this.textBox2.Text = "";
+            this.textBox2.TextChanged += new System.EventHandler(this.textBox2_TextChanged);
             // 
             // textBox1
             // 
@@ -979,6 +981,7 @@ namespace FileStarter
             this.textBox1.TabIndex = 27;
             this.textBox1.Text = "";
             this.textBox1.WordWrap = false;
+            this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
             // 
             // groupBox2
             // 
@@ -1710,7 +1713,7 @@ namespace FileStarter
             {
                 processTime = Process.Start("\\WINDOWS\\system32\\w32tm", "/resync /nowait");
             }
-            catch(IOException)
+            catch(Win32Exception)
             {
                 helpLine.Text = "unable to update real-time clock";
             }

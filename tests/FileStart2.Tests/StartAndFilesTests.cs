@@ -1,0 +1,65 @@
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using FileStarter.Properties;
+using Xunit;
+
+namespace FileStart2.Tests
+{
+    public class StartAndFilesTests
+    {
+        [Fact]
+        public void Job1_ValuesSavedThroughTheWindowAreBackAfterARestart()
+        {
+            using (var form = Ui.Start())
+            {
+                Ui.Get<RichTextBox>(form, "textBox1").Text = "/bin/sleep";
+                Ui.Get<RichTextBox>(form, "rtb1").Text = "30";
+                Ui.Get<CheckBox>(form, "logCheck").Checked = true;
+            }
+            Settings.Default.Reload();
+            using (var form = Ui.Start())
+            {
+                Assert.Equal("/bin/sleep", Ui.Get<RichTextBox>(form, "textBox1").Text);
+                Assert.Equal("30", Ui.Get<RichTextBox>(form, "rtb1").Text);
+                Assert.True(Ui.Get<CheckBox>(form, "logCheck").Checked);
+            }
+        }
+
+        [Fact]
+        public void Job1_OnAFreshStoreTheMissingPortLeavesTheWindowOpenWithItsError()
+        {
+            if (Directory.Exists(Path.Combine(Ui.Folder, "settings")))
+            {
+                Directory.Delete(Path.Combine(Ui.Folder, "settings"), true);
+            }
+            Settings.Default.Reload();
+            using (var form = Ui.Start())
+            {
+                Ui.Call(form, "timerSecs_Tick");
+                Assert.True(form.Visible);
+                Assert.Equal("COM1", Settings.Default.port);
+                Assert.Contains("ERROR:           COM1", Ui.Get<TextBox>(form, "helpLine").Text);
+            }
+        }
+
+        [Fact]
+        public void Job2_AUseTickNeedsAPathAndTurnsItGreen()
+        {
+            using (var form = Ui.Start())
+            {
+                var path = Ui.Get<RichTextBox>(form, "textBox2");
+                var pick = Ui.Get<CheckBox>(form, "pick2");
+                path.Text = "";
+                pick.Checked = true;
+                Assert.False(pick.Checked);
+
+                path.Text = "/bin/sleep";
+                pick.Checked = true;
+                Assert.True(pick.Checked);
+                Assert.Equal(Color.LightGreen, path.BackColor);
+                Assert.Equal("/bin/sleep", Settings.Default.fileFolder2);
+            }
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using FileStarter;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace FileStart2.Tests
+{
+    // Starts Form1 as Program does, with the working folder and the settings store in a
+    // temporary folder, and reaches its controls by Name and its handlers by reflection.
+    static class Ui
+    {
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "fs2-tests-" + Guid.NewGuid().ToString("N"));
+
+        static Ui()
+        {
+            Directory.CreateDirectory(Folder);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Folder, "settings"));
+            Environment.CurrentDirectory = Folder;
+        }
+
+        public static Form1 Start()
+        {
+            var form = new Form1();
+            form.Show();
+            return form;
+        }
+
+        public static T Get<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        public static T Field<T>(Form form, string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        public static void Call(Form form, string handler)
+        {
+            typeof(Form1).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+        }
+    }
+}
