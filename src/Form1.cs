@@ -1874,7 +1874,7 @@ namespace FileStarter
             //Run file 
             if (
                 (!anyProcess && CTS == true)
-                || (!anyProcess && timerTicked.Enabled == true && UpDown1.Value == dtnow.Hour && UpDown2.Value == dtnow.Minute && dtnow.Second <= 2 && anyLit == true)
+                || (!anyProcess && timerTicked.Checked == true && UpDown1.Value == dtnow.Hour && UpDown2.Value == dtnow.Minute && dtnow.Second <= 2 && anyLit == true)
                 )
             {
                 // An empty stored path is filled from its text box just before starting, so a path
@@ -1963,7 +1963,7 @@ namespace FileStarter
             }
 
             //Delay before switch off
-            if ((delayTicked.Checked && this.CTS) || (firstRun = true))
+            if ((delayTicked.Checked && this.CTS) || (firstRun == true))
             {
                 delayCount = this.delayUpDown.Value;
                 delayUpDown.BackColor = System.Drawing.Color.LightGray;
@@ -2260,7 +2260,7 @@ namespace FileStarter
         /// <summary>
         /// Wraps 60 to 0 and moves END minute to START minute + 1. The guard compares END minute
         /// with 23, so this follows only while END minute is below 23. The values saved here are
-        /// END hour and END minute.
+        /// START hour and START minute.
         /// </summary>
         private void UpDown2_ValueChanged(object sender, System.EventArgs e)
         {
@@ -2272,8 +2272,8 @@ namespace FileStarter
             {
                 UpDown4.Value = UpDown2.Value + 1;
             }
-            Properties.Settings.Default.updn3 = UpDown3.Value;
-            Properties.Settings.Default.updn4 = UpDown4.Value;
+            Properties.Settings.Default.updn1 = UpDown1.Value;
+            Properties.Settings.Default.updn2 = UpDown2.Value;
             Properties.Settings.Default.Save();
         }
 
@@ -2871,6 +2871,7 @@ namespace FileStarter
                 sPort1.RtsEnable = true;
                 CTS = sPort1.CtsHolding;
                 Properties.Settings.Default.port = sPort1.PortName.ToString();
+                Properties.Settings.Default.Save();
             }
             catch (Exception portOpenError)
             {

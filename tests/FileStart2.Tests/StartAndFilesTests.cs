@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using FileStarter.Properties;
 using Xunit;
@@ -29,11 +28,7 @@ namespace FileStart2.Tests
         [Fact]
         public void Job1_OnAFreshStoreTheMissingPortLeavesTheWindowOpenWithItsError()
         {
-            if (Directory.Exists(Path.Combine(Ui.Folder, "settings")))
-            {
-                Directory.Delete(Path.Combine(Ui.Folder, "settings"), true);
-            }
-            Settings.Default.Reload();
+            Ui.Fresh();
             using (var form = Ui.Start())
             {
                 Ui.Call(form, "timerSecs_Tick");

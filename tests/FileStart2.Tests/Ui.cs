@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using FileStarter;
+using FileStarter.Properties;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -22,6 +23,16 @@ namespace FileStart2.Tests
             Environment.CurrentDirectory = Folder;
         }
 
+        // Empties the settings store, as on a machine where the program never ran.
+        public static void Fresh()
+        {
+            if (Directory.Exists(Path.Combine(Folder, "settings")))
+            {
+                Directory.Delete(Path.Combine(Folder, "settings"), true);
+            }
+            Settings.Default.Reload();
+        }
+
         public static Form1 Start()
         {
             var form = new Form1();
@@ -37,6 +48,12 @@ namespace FileStart2.Tests
         public static T Field<T>(Form form, string name)
         {
             return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        // A user's click, which also ticks or unticks a check box.
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         public static void Call(Form form, string handler)
