@@ -2924,9 +2924,6 @@ namespace FileStarter
                 // dropped, so a 25 h 10 min session adds 1 h 10 min.
                 TimeSpan timeElapsed = dtEnd - dtStart;
 
-                // totalFS2 is captured before this session is added, so totalFS2.txt holds the
-                // total up to the previous session.
-                totalFS2 = totalhours.ToString() + " Hrs  : " + totalmins.ToString() + " Mins  ";
                 totalhours = totalhours + (timeElapsed.Hours);
                 totalmins = totalmins + (timeElapsed.Minutes);
 
@@ -2937,6 +2934,7 @@ namespace FileStarter
                     totalhours++;
                     totalmins -= 60;
                 }
+                totalFS2 = totalhours.ToString() + " Hrs  : " + totalmins.ToString() + " Mins  ";
                 DateTime thisday = DateTime.Today;
                 hString = (timeElapsed.Hours).ToString();
                 mString = (timeElapsed.Minutes).ToString();

@@ -1,75 +1,16 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
-using FileStarter;
 using FileStarter.Properties;
 using Xunit;
 
 namespace FileStart2.Tests
 {
-    // Needs the serial stand-in (stubs/serial/run.sh): /dev/ttyUSB0, with CTS read from $FS2_CTS.
-    public class SerialLineTests : IDisposable
+    public class SerialLineTests : OnThePort
     {
-        // A child that outlives the close request that comes before each Kill.
-        const string Lasting = "-c \"trap '' TERM; exec sleep 600\"";
-
-        readonly Form1 form;
-
-        public SerialLineTests()
-        {
-            Ui.Fresh();
-            Cts(false);
-            form = Ui.Start();
-            Ui.Get<ComboBox>(form, "portSelector").SelectedItem = "/dev/ttyUSB0";
-        }
-
-        public void Dispose()
-        {
-            foreach (var name in new[] { "process1", "process2", "process3" })
-            {
-                try { Ui.Field<Process>(form, name).Kill(); } catch { }
-            }
-            form.Dispose();
-        }
-
-        static void Cts(bool high)
-        {
-            File.WriteAllText(Environment.GetEnvironmentVariable("FS2_CTS"), high ? "1" : "0");
-        }
-
-        void Tick()
-        {
-            Ui.Call(form, "timerSecs_Tick");
-        }
-
-        void Pick(int file)
-        {
-            Ui.Get<RichTextBox>(form, "textBox" + file).Text = "/bin/sh";
-            Ui.Get<RichTextBox>(form, "rtb" + file).Text = Lasting;
-            Ui.Click(Ui.Get<CheckBox>(form, "pick" + file));
-        }
-
-        // Waits until the program that file 1..3 started runs with its options, and gives its id.
-        int Started(int file)
-        {
-            var cmdline = "/proc/" + Ui.Field<Process>(form, "process" + file).Id + "/cmdline";
-            for (var i = 0; i < 50 && File.ReadAllText(cmdline) != "sleep\0600\0"; i++)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.Equal("sleep\0600\0", File.ReadAllText(cmdline));
-            return Ui.Field<Process>(form, "process" + file).Id;
-        }
-
-        static bool Gone(int id)
-        {
-            return !Directory.Exists("/proc/" + id);
-        }
-
         [Fact]
         public void Job3_ChoosingThePortOpensItAndSavesItsName()
         {
@@ -81,8 +22,8 @@ namespace FileStart2.Tests
         [Fact]
         public void Job4_CtsHighStartsThePickedFilesWithTheirOptionsAndLowStopsThem()
         {
-            Directory.CreateDirectory(Path.Combine(Ui.Folder, "\\temp"));
-            File.WriteAllText(Path.Combine(Ui.Folder, "\\temp", "old.tmp"), "");
+            Directory.CreateDirectory("\\temp");
+            File.WriteAllText(Path.Combine("\\temp", "old.tmp"), "");
             Ui.Get<CheckBox>(form, "delTemp").Checked = true;
             Pick(1);
             Pick(3);
@@ -103,7 +44,7 @@ namespace FileStart2.Tests
             Assert.True(Gone(first));
             Assert.True(Gone(third));
             Assert.Equal(Color.LightGreen, Ui.Get<RichTextBox>(form, "textBox1").BackColor);
-            Assert.Empty(Directory.GetFiles(Path.Combine(Ui.Folder, "\\temp")));
+            Assert.Empty(Directory.GetFiles("\\temp"));
         }
 
         [Fact]

@@ -56,5 +56,22 @@ namespace FileStart2.Tests
                 Assert.Equal("/bin/sleep", Settings.Default.fileFolder2);
             }
         }
+
+        [Fact]
+        public void Job14_HoveringShowsAControlsHelpAndTheLinkHoldsTheHelpPage()
+        {
+            using (var form = Ui.Start())
+            {
+                var help = Ui.Get<TextBox>(form, "helpLine");
+                var link = Ui.Get<LinkLabel>(form, "helpLink");
+                Ui.Raise(Ui.Get<Button>(form, "reset"), "OnMouseHover");
+                Assert.StartsWith("Use RESET button to clear files", help.Text);
+                Ui.Raise(link, "OnMouseHover");
+                Assert.Equal("Click to view help page", help.Text);
+                Ui.Raise(link, "OnMouseLeave");
+                Assert.Equal("", help.Text);
+                Assert.Equal("http://www.fs2-docs.example/fs2Help.html", link.Links[0].LinkData);
+            }
+        }
     }
 }

@@ -11,7 +11,8 @@ using Xunit;
 namespace FileStart2.Tests
 {
     // Starts Form1 as Program does, with the working folder and the settings store in a
-    // temporary folder, and reaches its controls by Name and its handlers by reflection.
+    // temporary folder, and reaches its controls by Name and its handlers by reflection. The log
+    // files land in the working folder, under "C:\FS2-<year>".
     static class Ui
     {
         public static readonly string Folder = Path.Combine(Path.GetTempPath(), "fs2-tests-" + Guid.NewGuid().ToString("N"));
@@ -23,7 +24,8 @@ namespace FileStart2.Tests
             Environment.CurrentDirectory = Folder;
         }
 
-        // Empties the settings store, as on a machine where the program never ran.
+        // Empties the settings store and moves to a new working folder, as on a machine where the
+        // program never ran.
         public static void Fresh()
         {
             if (Directory.Exists(Path.Combine(Folder, "settings")))
@@ -31,6 +33,18 @@ namespace FileStart2.Tests
                 Directory.Delete(Path.Combine(Folder, "settings"), true);
             }
             Settings.Default.Reload();
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Folder, Guid.NewGuid().ToString("N"))).FullName;
+        }
+
+        // The log folders <drive>\FS2-<year>\<Month> and <drive>\FS2-<year>\<year>, drive "C:".
+        public static string Month
+        {
+            get { return Path.Combine("C:\\FS2-" + DateTime.Today.Year, DateTime.Today.ToString("MMMM")); }
+        }
+
+        public static string Year
+        {
+            get { return Path.Combine("C:\\FS2-" + DateTime.Today.Year, DateTime.Today.Year.ToString()); }
         }
 
         public static Form1 Start()
@@ -50,10 +64,11 @@ namespace FileStart2.Tests
             return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
         }
 
-        // A user's click, which also ticks or unticks a check box.
-        public static void Click(Control control)
+        // What the user does to a control: "OnClick" (which also ticks or unticks a check box),
+        // "OnMouseHover", "OnMouseLeave".
+        public static void Raise(Control control, string on)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         public static void Call(Form form, string handler)
