@@ -1632,10 +1632,12 @@ namespace FileStarter
             rtb2.Text = Properties.Settings.Default.s2;
             rtb3.Text = Properties.Settings.Default.s3;
 
-            UpDown1.Value = Properties.Settings.Default.updn1;
-            UpDown2.Value = Properties.Settings.Default.updn2;
-            UpDown3.Value = Properties.Settings.Default.updn3;
-            UpDown4.Value = Properties.Settings.Default.updn4;
+            // Each UpDown handler moves END and saves the others, so all four are read before any is set.
+            decimal[] updn = { Properties.Settings.Default.updn1, Properties.Settings.Default.updn2, Properties.Settings.Default.updn3, Properties.Settings.Default.updn4 };
+            UpDown1.Value = updn[0];
+            UpDown2.Value = updn[1];
+            UpDown3.Value = updn[2];
+            UpDown4.Value = updn[3];
 
             delayTicked.Checked = Properties.Settings.Default.delayTik;
             delayUpDown.Value = Properties.Settings.Default.delayVal;
@@ -3144,7 +3146,7 @@ namespace FileStarter
 
         private void ftpOKbut_Click(object sender, System.EventArgs e)
         {
-            setup_Click(sender, e);
+            OK_Click(sender, e);
         }
 
         private void ftpCheck_CheckedChanged(object sender, System.EventArgs e)

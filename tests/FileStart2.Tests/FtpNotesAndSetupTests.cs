@@ -158,5 +158,22 @@ namespace FileStart2.Tests
             Assert.Equal(7, Settings.Default.ttlHrs);
             Assert.True(Settings.Default.ftptik);
         }
+
+        [Fact]
+        public void Job12_FindLogSetsTheDriveAndTheUploadFileAndOkKeepsTheDrive()
+        {
+            var log = Path.GetFullPath(Path.Combine("D:\\FS2-" + DateTime.Today.Year, DateTime.Today.ToString("MMMM"), "logFileFS2.txt"));
+            var drive = log.Substring(0, log.IndexOf(':') + 1);
+            Directory.CreateDirectory(Path.GetDirectoryName(log));
+            File.WriteAllText(log, "");
+            Ui.Get<Button>(form, "setup").PerformClick();
+
+            Ui.Choose(form, "findLogBut", log);
+            Assert.Equal("Drive " + drive + " selected", Ui.Get<TextBox>(form, "helpLine").Text);
+            Assert.Equal(log, Ui.Get<TextBox>(form, "fileUp1Box").Text);
+            Ui.Get<Button>(form, "ftpOKbut").PerformClick();
+            Settings.Default.Reload();
+            Assert.Equal(drive, Settings.Default.logStore);
+        }
     }
 }

@@ -103,14 +103,6 @@ namespace FileStart2.Tests
         }
 
         [Fact]
-        public void Job6_AStartMinuteSetWithItsArrowsIsBackAfterARestart()
-        {
-            Ui.Get<NumericUpDown>(form, "UpDown2").Value = 30;
-            Settings.Default.Reload();
-            Assert.Equal(30, Settings.Default.updn2);
-        }
-
-        [Fact]
         public void Job7_AKillButtonStopsItsOwnFileAndNoOther()
         {
             Pick(1);

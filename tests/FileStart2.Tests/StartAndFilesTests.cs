@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using FileStarter.Properties;
 using Xunit;
@@ -15,6 +16,10 @@ namespace FileStart2.Tests
                 Ui.Get<RichTextBox>(form, "textBox1").Text = "/bin/sleep";
                 Ui.Get<RichTextBox>(form, "rtb1").Text = "30";
                 Ui.Get<CheckBox>(form, "logCheck").Checked = true;
+                Ui.Get<NumericUpDown>(form, "UpDown1").Value = 10;
+                Ui.Get<NumericUpDown>(form, "UpDown2").Value = 20;
+                Ui.Get<NumericUpDown>(form, "UpDown3").Value = 12;
+                Ui.Get<NumericUpDown>(form, "UpDown4").Value = 40;
             }
             Settings.Default.Reload();
             using (var form = Ui.Start())
@@ -22,6 +27,7 @@ namespace FileStart2.Tests
                 Assert.Equal("/bin/sleep", Ui.Get<RichTextBox>(form, "textBox1").Text);
                 Assert.Equal("30", Ui.Get<RichTextBox>(form, "rtb1").Text);
                 Assert.True(Ui.Get<CheckBox>(form, "logCheck").Checked);
+                Assert.Equal(new decimal[] { 10, 20, 12, 40 }, new[] { "UpDown1", "UpDown2", "UpDown3", "UpDown4" }.Select(name => Ui.Get<NumericUpDown>(form, name).Value));
             }
         }
 
@@ -54,6 +60,19 @@ namespace FileStart2.Tests
                 Assert.True(pick.Checked);
                 Assert.Equal(Color.LightGreen, path.BackColor);
                 Assert.Equal("/bin/sleep", Settings.Default.fileFolder2);
+            }
+        }
+
+        [Fact]
+        public void Job2_TheFileDialogSetsAndStoresThePath()
+        {
+            Ui.Fresh();
+            using (var form = Ui.Start())
+            {
+                Ui.Choose(form, "setFile3", "/bin/sleep");
+                Assert.Equal("/bin/sleep", Ui.Get<RichTextBox>(form, "textBox3").Text);
+                Settings.Default.Reload();
+                Assert.Equal("/bin/sleep", Settings.Default.fileFolder3);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FileStarter;
@@ -69,6 +70,27 @@ namespace FileStart2.Tests
         public static void Raise(Control control, string on)
         {
             typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        // Clicks the button and answers the file dialog that it opens as a user would: types the
+        // file's name and clicks Open.
+        public static void Choose(Form form, string button, string file)
+        {
+            using (var answer = new Timer { Interval = 200 })
+            {
+                answer.Tick += (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.Text == "Open");
+                    if (dialog != null)
+                    {
+                        answer.Stop();
+                        dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                        dialog.Controls.OfType<Button>().Single(open => open.Text == "Open").PerformClick();
+                    }
+                };
+                answer.Start();
+                Get<Button>(form, button).PerformClick();
+            }
         }
 
         public static void Call(Form form, string handler)
