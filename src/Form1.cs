@@ -1632,8 +1632,9 @@ namespace FileStarter
             rtb2.Text = Properties.Settings.Default.s2;
             rtb3.Text = Properties.Settings.Default.s3;
 
-            // Each UpDown handler moves END and saves the others, so all four are read before any is set.
-            decimal[] updn = { Properties.Settings.Default.updn1, Properties.Settings.Default.updn2, Properties.Settings.Default.updn3, Properties.Settings.Default.updn4 };
+            // The UpDown handlers move END and save the others, so all four are read before any is set.
+            decimal[] updn = { Properties.Settings.Default.updn1, Properties.Settings.Default.updn2,
+                               Properties.Settings.Default.updn3, Properties.Settings.Default.updn4 };
             UpDown1.Value = updn[0];
             UpDown2.Value = updn[1];
             UpDown3.Value = updn[2];

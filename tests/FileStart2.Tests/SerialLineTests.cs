@@ -78,7 +78,7 @@ namespace FileStart2.Tests
             }
             Pick(1);
             var start = DateTime.Now.AddMinutes(1);
-            Ui.Call(form, "timeBox_Click");
+            Ui.Raise(Ui.Get<MaskedTextBox>(form, "timeBox"), "OnClick");
             Assert.Equal(start.Hour, Ui.Get<NumericUpDown>(form, "UpDown1").Value);
             Assert.Equal(start.Minute, Ui.Get<NumericUpDown>(form, "UpDown2").Value);
             Assert.Equal((start.Minute + 1) % 60, Ui.Get<NumericUpDown>(form, "UpDown4").Value);
@@ -98,7 +98,7 @@ namespace FileStart2.Tests
         public void Job6_WithNoDayLitTheClockClickIsRefused()
         {
             Ui.Get<Button>(form, "flipDays").PerformClick();
-            Ui.Call(form, "timeBox_Click");
+            Ui.Raise(Ui.Get<MaskedTextBox>(form, "timeBox"), "OnClick");
             Assert.Equal("No days selected ! ", Ui.Get<TextBox>(form, "helpLine").Text);
         }
 
