@@ -1841,14 +1841,15 @@ namespace FileStarter
             hour = dtnow.Hour;
             minute = dtnow.Minute;
 
-            // CtsHolding throws when the port is not open. CTS then keeps its last value, so the
-            // start and stop logic below acts on that old value until the port reads again.
+            // CtsHolding throws when the port is not open. CTS then reads low, so running files
+            // stop as when the line drops.
             try 
             {
                 CTS = sPort1.CtsHolding;
             }
             catch(Exception notYet)
             {
+                CTS = false;
                 helpLine.BackColor = Color.LightSalmon;
                 helpLine.Text = "     ERROR:           " + portSelector.Text + "         " + notYet.Message;
             }
@@ -1877,9 +1878,13 @@ namespace FileStarter
             //Run file 
             if (
                 (!anyProcess && CTS == true)
-                || (!anyProcess && timerTicked.Checked == true && UpDown1.Value == dtnow.Hour && UpDown2.Value == dtnow.Minute && dtnow.Second <= 2 && anyLit == true)
+                || (!anyProcess && timerTicked.Checked == true && UpDown1.Value == dtnow.Hour && UpDown2.Value == dtnow.Minute && dtnow.Second <= 2 && anyLit == true
+                    && ((dofw == mo && mLit) || (dofw == tu && tuLit) || (dofw == we && wLit) || (dofw == th && thLit) || (dofw == fr && fLit) || (dofw == sa && saLit) || (dofw == su && suLit)))
                 )
             {
+                // A start while the line is low is the timer's: that run stops at END, not on the low line.
+                autoFlag = !CTS;
+
                 // An empty stored path is filled from its text box just before starting, so a path
                 // typed into the box is used even if setFile was never clicked.
                 if (fileFolder1 == "")
@@ -1989,7 +1994,7 @@ namespace FileStarter
             
             //Stop file
             if ((anyProcess == true && timerTicked.Checked && UpDown3.Value == dtnow.Hour && UpDown4.Value == dtnow.Minute && dtnow.Second == 0 && !CTS && !delayTicked.Checked)
-                || (anyProcess == true && (!CTS) && !delayTicked.Checked)
+                || (anyProcess == true && (!CTS) && !delayTicked.Checked && !autoFlag)
                 ||((anyProcess == true) && (!CTS)) && delayTicked.Checked == true && this.dly == 0)
             {
                  if (process1Flag == true && pick1.Checked == true)
@@ -2196,9 +2201,11 @@ namespace FileStarter
             openFileDialog1.FilterIndex = 2;
             openFileDialog1.RestoreDirectory = true;
 
-            // The dialog result is not checked. On Cancel, FileName keeps the dialog's default
-            // name, and that value is stored as the file path.
-            openFileDialog1.ShowDialog();
+            // On Cancel the stored path stays.
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             this.fileFolder1 = openFileDialog1.FileName;
             textBox1.Text = fileFolder1;
             kill1.BackColor = System.Drawing.Color.DimGray;
@@ -2215,7 +2222,10 @@ namespace FileStarter
             openFileDialog1.FilterIndex = 2;
             openFileDialog1.RestoreDirectory = true;
 
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             this.fileFolder2 = openFileDialog1.FileName;
             textBox2.Text = fileFolder2;
             Properties.Settings.Default.fileFolder2 = textBox2.Text;
@@ -2232,7 +2242,10 @@ namespace FileStarter
             openFileDialog1.FilterIndex = 2;
             openFileDialog1.RestoreDirectory = true;
 
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             this.fileFolder3 = openFileDialog1.FileName;
             textBox3.Text = fileFolder3;
             Properties.Settings.Default.fileFolder3 = textBox3.Text;
@@ -2785,7 +2798,10 @@ namespace FileStarter
             {
                 anyProcess = false;
             }
-            deleteTemp(sender, e);
+            if (delTemp.Checked == true)
+            {
+                deleteTemp(sender, e);
+            }
         }
 
         private void kill2_Click(object sender, System.EventArgs e)
@@ -2816,7 +2832,10 @@ namespace FileStarter
             {
                 anyProcess = false;
             }
-            deleteTemp(sender, e);
+            if (delTemp.Checked == true)
+            {
+                deleteTemp(sender, e);
+            }
             delayTicked.Checked = false;
         }
 
@@ -2846,7 +2865,10 @@ namespace FileStarter
             {
                 anyProcess = false;
             }
-            deleteTemp(tempA, e);
+            if (delTemp.Checked == true)
+            {
+                deleteTemp(tempA, e);
+            }
             delayTicked.Checked = false;
         }
 
@@ -2902,7 +2924,8 @@ namespace FileStarter
 
         /// <summary>
         /// "H" starts a session: it records the start time and reloads totals from settings. "L"
-        /// with ftpDone false closes the session, writes the files and optionally uploads them.
+        /// with ftpDone false closes the session and, with Make Log ticked, writes the files and
+        /// optionally uploads them.
         /// </summary>
         private void portState_TextChanged(object sender, System.EventArgs e)
         {
@@ -2976,9 +2999,8 @@ namespace FileStarter
                 try
                 {
 
-                    // Because of the "|| skiplog != true", the files are written whenever skiplog
-                    // is false, regardless of nolog or an empty logString.
-                    if ((logString != "" && nolog != true) || skiplog != true)
+                    // The files are written only with Make Log ticked.
+                    if (((logString != "" && nolog != true) || skiplog != true) && logCheck.Checked)
                     {
                         yrString = dtEnd.Year.ToString();
                         // Layout is <drive>\FS2-<year>\<MonthName>\logFileFS2.txt and
@@ -3167,8 +3189,10 @@ namespace FileStarter
                 this.logString = "Test send>>";
                 this.make_path(sender, e);
                 // Called directly while portState still reads "L", so logging and upload run.
-                // Setting "H" afterwards starts a fresh session.
+                // Setting "H" afterwards starts a fresh session; with the line low, the next
+                // tick's "L" then logs nothing.
                 this.portState_TextChanged(sender, e);
+                this.ftpDone = !CTS;
                 this.portState.Text = "H";
         }
 
@@ -3214,15 +3238,17 @@ namespace FileStarter
             openLogFileDialog1.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
             openLogFileDialog1.FilterIndex = 2;
             openLogFileDialog1.RestoreDirectory = true;
-            openLogFileDialog1.ShowDialog();
+            if (openLogFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
 
             string tempString = openLogFileDialog1.FileName;
             char[] delimiterChars = { ':' };
             string[] arrNames;
             
             arrNames = tempString.Split(delimiterChars);
-            // The drive letter is taken from before the first ':'. On Cancel, FileName has no ':',
-            // so drive becomes the whole default name plus ':'.
+            // The drive letter is taken from before the first ':'.
             this.drive = arrNames[0].ToString() + ":";
             this.fileUp1Box.Text = openLogFileDialog1.FileName;
             this.helpLine.Text = "Drive " + this.drive + " selected";
@@ -3363,12 +3389,19 @@ namespace FileStarter
             string[] ports;
             ports = SerialPort.GetPortNames();
 
+            // A port already in the list is not added again; a missing port shows its error.
             foreach (string port in ports)
-                portSelector.Items.Add(port);
+                if (!portSelector.Items.Contains(port))
+                    portSelector.Items.Add(port);
 
-            // Open is outside a try, so a missing port throws here. Ports are added to the list
-            // again without clearing, so names repeat.
-            this.sPort1.Open();
+            try
+            {
+                this.sPort1.Open();
+            }
+            catch (Exception errorPorts)
+            {
+                helpLine.Text = errorPorts.ToString();
+            }
         }
 
         private void timerTicked_CheckedChanged(object sender, EventArgs e)
@@ -3416,11 +3449,10 @@ namespace FileStarter
 
         private void hrsTot_TextChanged(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws on empty or non-numeric text. Mid-edit text, such as an empty
-            // box, raises an unhandled error.
+            // Empty or non-numeric text, such as a box cleared mid-edit, counts as 0.
             if (hrsTot.Text != "0")
             {
-                totalhours = Convert.ToInt32(hrsTot.Text);
+                int.TryParse(hrsTot.Text, out totalhours);
                 
             }
             if (hrsTot.Text == "0")
@@ -3439,7 +3471,7 @@ namespace FileStarter
         {
             if (minsTot.Text != "0")
             {
-                totalmins = Convert.ToInt32(minsTot.Text);
+                int.TryParse(minsTot.Text, out totalmins);
                
             }
             if (minsTot.Text == "0")
@@ -3457,7 +3489,7 @@ namespace FileStarter
         {
             if (YHrTot.Text != "0")
             {
-                yrTtlHrs = Convert.ToInt32(YHrTot.Text);
+                int.TryParse(YHrTot.Text, out yrTtlHrs);
                 
             }
             if (YHrTot.Text == "0")
@@ -3497,21 +3529,28 @@ namespace FileStarter
         private void FTPload_Click(object sender, EventArgs e)
         {
             this.ftpPath = @"C:\FS2FTPdata.txt";
-            // This throws if the file is missing or has fewer than 12 lines. Each assignment fires
+            // A missing file, or one with fewer than 12 lines, shows its error. Each assignment fires
             // that box's TextChanged handler, which saves settings.
-            this.FTPdata = System.IO.File.ReadAllLines(ftpPath);
-            this.userNameBox.Text = FTPdata[0];
-            this.passBox.Text = FTPdata[1];
-            this.webBox1.Text = FTPdata[2];
-            this.textBox1.Text = FTPdata[3];
-            this.textBox2.Text = FTPdata[4];
-            this.textBox3.Text = FTPdata[5];
-            this.minsTot.Text = FTPdata[6];
-            this.hrsTot.Text = FTPdata[7];
-            this.YHrTot.Text = FTPdata[8];
-            this.rtb1.Text = FTPdata[9];
-            this.rtb2.Text = FTPdata[10];
-            this.rtb3.Text = FTPdata[11];
+            try
+            {
+                this.FTPdata = System.IO.File.ReadAllLines(ftpPath);
+                this.userNameBox.Text = FTPdata[0];
+                this.passBox.Text = FTPdata[1];
+                this.webBox1.Text = FTPdata[2];
+                this.textBox1.Text = FTPdata[3];
+                this.textBox2.Text = FTPdata[4];
+                this.textBox3.Text = FTPdata[5];
+                this.minsTot.Text = FTPdata[6];
+                this.hrsTot.Text = FTPdata[7];
+                this.YHrTot.Text = FTPdata[8];
+                this.rtb1.Text = FTPdata[9];
+                this.rtb2.Text = FTPdata[10];
+                this.rtb3.Text = FTPdata[11];
+            }
+            catch (Exception loaderror)
+            {
+                helpLine.Text = "FTP file load process failed: " + loaderror.Message;
+            }
         }
 
         private void findLogBut_MouseHover(object sender, EventArgs e)

@@ -73,6 +73,7 @@ namespace FileStart2.Tests
             Ui.Get<TextBox>(form, "userNameBox").Text = "fs2";
             Ui.Get<TextBox>(form, "passBox").Text = password;
             Ui.Get<TextBox>(form, "webBox1").Text = "ftp://127.0.0.1:" + server.Port + "/site";
+            Ui.Get<CheckBox>(form, "logCheck").Checked = true;
             Ui.Get<CheckBox>(form, "ftpCheck").Checked = true;
             Ui.Get<TextBox>(form, "hrsTot").Text = "1";
             Ui.Get<RichTextBox>(form, "noteBox").Text = "new antenna";
@@ -130,6 +131,8 @@ namespace FileStart2.Tests
             var fields = new[] { "userNameBox", "passBox", "webBox1", "textBox1", "textBox2", "textBox3",
                 "minsTot", "hrsTot", "YHrTot", "rtb1", "rtb2", "rtb3" };
             Ui.Get<Button>(form, "setup").PerformClick();
+            Ui.Get<Button>(form, "button2").PerformClick();
+            Assert.StartsWith("FTP file load process failed", Ui.Get<TextBox>(form, "helpLine").Text);
             for (var i = 0; i < fields.Length; i++)
             {
                 Ui.Get<Control>(form, fields[i]).Text = (i + 10).ToString();
@@ -152,6 +155,7 @@ namespace FileStart2.Tests
             Ui.Get<Button>(form, "ftpOKbut").PerformClick();
             Assert.False(Ui.Get<GroupBox>(form, "ftpBox").Visible);
 
+            Ui.Get<TextBox>(form, "hrsTot").Text = "";
             Ui.Get<TextBox>(form, "hrsTot").Text = "7";
             Ui.Get<CheckBox>(form, "ftpCheck").Checked = true;
             Settings.Default.Reload();
@@ -171,6 +175,12 @@ namespace FileStart2.Tests
             Ui.Choose(form, "findLogBut", log);
             Assert.Equal("Drive " + drive + " selected", Ui.Get<TextBox>(form, "helpLine").Text);
             Assert.Equal(log, Ui.Get<TextBox>(form, "fileUp1Box").Text);
+            Ui.Get<Button>(form, "ftpOKbut").PerformClick();
+            Settings.Default.Reload();
+            Assert.Equal(drive, Settings.Default.logStore);
+
+            Ui.Get<Button>(form, "setup").PerformClick();
+            Ui.Choose(form, "findLogBut", "", "Cancel");
             Ui.Get<Button>(form, "ftpOKbut").PerformClick();
             Settings.Default.Reload();
             Assert.Equal(drive, Settings.Default.logStore);

@@ -90,8 +90,16 @@ namespace FileStart2.Tests
             Tick();
             Assert.False(Ui.Field<bool>(form, "process1Flag"));
             Ui.Get<CheckBox>(form, "timerTicked").Checked = true;
+            var today = Ui.Get<Button>(form, new[] { "Su", "M", "Tu", "W", "Th", "F", "Sa" }[(int)DateTime.Today.DayOfWeek]);
+            today.PerformClick();
             Tick();
-            Started(1);
+            Assert.False(Ui.Field<bool>(form, "process1Flag"));
+            today.PerformClick();
+            Tick();
+            var id = Started(1);
+            // The line is low: the timer's run lasts until END, not one tick.
+            Tick();
+            Assert.False(Gone(id));
         }
 
         [Fact]
@@ -111,10 +119,13 @@ namespace FileStart2.Tests
             Tick();
             var first = Started(1);
             var second = Started(2);
+            Directory.CreateDirectory("\\temp");
+            File.WriteAllText(Path.Combine("\\temp", "keep.tmp"), "");
 
             Ui.Get<Button>(form, "kill1").PerformClick();
             Assert.True(Gone(first));
             Assert.False(Gone(second));
+            Assert.True(File.Exists(Path.Combine("\\temp", "keep.tmp")));
         }
 
         [Fact]

@@ -8,10 +8,9 @@ namespace FileStart2.Tests
 {
     public class SessionLogTests : OnThePort
     {
-        // CTS high starts file 1, CTS low ends the session, which began the given minutes ago.
+        // CTS high starts the picked file, CTS low ends the session, which began the given minutes ago.
         void Session(int minutes)
         {
-            Pick(1);
             Cts(true);
             Tick();
             form.dtStart = DateTime.Now.AddMinutes(-minutes);
@@ -27,6 +26,8 @@ namespace FileStart2.Tests
             Ui.Get<TextBox>(form, "hrsTot").Text = "2";
             Ui.Get<TextBox>(form, "minsTot").Text = "50";
             Ui.Get<TextBox>(form, "YHrTot").Text = "10";
+            Ui.Get<CheckBox>(form, "logCheck").Checked = true;
+            Pick(1);
 
             Session(85);
             var log = File.ReadAllLines(Path.Combine(Ui.Month, "logFileFS2.txt"));
@@ -42,9 +43,15 @@ namespace FileStart2.Tests
         }
 
         [Fact]
-        public void Job8_WithZeroTotalsASessionUnderAMinuteWritesNothing()
+        public void Job8_WithZeroTotalsOrWithMakeLogUntickedASessionWritesNothing()
         {
+            Ui.Get<CheckBox>(form, "logCheck").Checked = true;
+            Pick(1);
             Session(0);
+            Assert.False(Directory.Exists("C:\\FS2-" + DateTime.Today.Year));
+
+            Ui.Get<CheckBox>(form, "logCheck").Checked = false;
+            Session(85);
             Assert.False(Directory.Exists("C:\\FS2-" + DateTime.Today.Year));
         }
     }

@@ -71,8 +71,24 @@ namespace FileStart2.Tests
             {
                 Ui.Choose(form, "setFile3", "/bin/sleep");
                 Assert.Equal("/bin/sleep", Ui.Get<RichTextBox>(form, "textBox3").Text);
+                Ui.Choose(form, "setFile3", "", "Cancel");
+                Assert.Equal("/bin/sleep", Ui.Get<RichTextBox>(form, "textBox3").Text);
                 Settings.Default.Reload();
                 Assert.Equal("/bin/sleep", Settings.Default.fileFolder3);
+            }
+        }
+
+        [Fact]
+        public void Job13_ResetWithThePortAbsentKeepsTheWindowAndListsEachPortOnce()
+        {
+            Ui.Fresh();
+            using (var form = Ui.Start())
+            {
+                Ui.Get<Button>(form, "reset").PerformClick();
+                var ports = Ui.Get<ComboBox>(form, "portSelector").Items.Cast<string>().ToList();
+                Assert.Equal(ports.Distinct(), ports);
+                Assert.Contains("/dev/ttyUSB0", ports);
+                Assert.True(form.Visible);
             }
         }
 

@@ -73,8 +73,8 @@ namespace FileStart2.Tests
         }
 
         // Clicks the button and answers the file dialog that it opens as a user would: types the
-        // file's name and clicks Open.
-        public static void Choose(Form form, string button, string file)
+        // file's name and clicks Open (or the button named by click).
+        public static void Choose(Form form, string button, string file, string click = "Open")
         {
             using (var answer = new Timer { Interval = 200 })
             {
@@ -85,7 +85,7 @@ namespace FileStart2.Tests
                     {
                         answer.Stop();
                         dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                        dialog.Controls.OfType<Button>().Single(open => open.Text == "Open").PerformClick();
+                        dialog.Controls.OfType<Button>().Single(open => open.Text == click).PerformClick();
                     }
                 };
                 answer.Start();
