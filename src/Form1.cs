@@ -1131,8 +1131,8 @@ namespace FileStarter
             this.setup.Text = "setup";
             this.setup.UseVisualStyleBackColor = true;
             this.setup.Click += new System.EventHandler(this.setup_Click);
-            this.setup.MouseLeave += new System.EventHandler(this.button3_MouseLeave);
-            this.setup.MouseHover += new System.EventHandler(this.button3_MouseHover);
+            this.setup.MouseLeave += new System.EventHandler(this.setup_MouseLeave);
+            this.setup.MouseHover += new System.EventHandler(this.setup_MouseHover);
             // 
             // FileGroupBox
             // 
@@ -3627,12 +3627,12 @@ namespace FileStarter
             this.helpLine.Text = "";
         }
 
-        private void button3_MouseHover(object sender, EventArgs e)
+        private void setup_MouseHover(object sender, EventArgs e)
         {
             this.helpLine.Text = "Use Setup to select where you store the log files on your PC. Set up FTP details (if that option is required).";
         }
 
-        private void button3_MouseLeave(object sender, EventArgs e)
+        private void setup_MouseLeave(object sender, EventArgs e)
         {
             this.helpLine.Text = "";
         }
