@@ -2557,10 +2557,10 @@ namespace FileStarter
 
             if (anyLit)
             {
-                UpDown1.Value = Convert.ToDecimal(DateTime.Now.TimeOfDay.Hours);
-                UpDown2.Value = Convert.ToDecimal((DateTime.Now.TimeOfDay.Minutes + 1));
-                UpDown3.Value = Convert.ToDecimal(DateTime.Now.TimeOfDay.Hours);
-                UpDown4.Value = Convert.ToDecimal((DateTime.Now.TimeOfDay.Minutes +2));
+                UpDown1.Value = DateTime.Now.TimeOfDay.Hours;
+                UpDown2.Value = DateTime.Now.TimeOfDay.Minutes + 1;
+                UpDown3.Value = DateTime.Now.TimeOfDay.Hours;
+                UpDown4.Value = DateTime.Now.TimeOfDay.Minutes + 2;
                 if (UpDown2.Value > 59)
                 {
                     UpDown2.Value = 00;
@@ -2867,7 +2867,7 @@ namespace FileStarter
             }
             if (delTemp.Checked == true)
             {
-                deleteTemp(tempA, e);
+                deleteTemp(sender, e);
             }
             delayTicked.Checked = false;
         }
@@ -2895,7 +2895,7 @@ namespace FileStarter
                 sPort1.Open();
                 sPort1.RtsEnable = true;
                 CTS = sPort1.CtsHolding;
-                Properties.Settings.Default.port = sPort1.PortName.ToString();
+                Properties.Settings.Default.port = sPort1.PortName;
                 Properties.Settings.Default.Save();
             }
             catch (Exception portOpenError)
@@ -3249,7 +3249,7 @@ namespace FileStarter
             
             arrNames = tempString.Split(delimiterChars);
             // The drive letter is taken from before the first ':'.
-            this.drive = arrNames[0].ToString() + ":";
+            this.drive = arrNames[0] + ":";
             this.fileUp1Box.Text = openLogFileDialog1.FileName;
             this.helpLine.Text = "Drive " + this.drive + " selected";
 
