@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace FileStarter
@@ -3722,8 +3721,6 @@ namespace FileStarter
 
         #region Other
 
-
+        #endregion
     }
 }
-
-        #endregion
